@@ -1,0 +1,7 @@
+using Obsalin.Shared;
+
+namespace Obsalin;
+
+public partial class FrmBayutJo : FrmWithCallBack
+{
+}
