@@ -1,7 +1,0 @@
-using Obsalin.Shared;
-
-namespace Obsalin;
-
-public partial class FrmBayutJo : FrmWithCallBack
-{
-}

@@ -1,0 +1,6 @@
+namespace Obsalin;
+
+public class LeadTarget
+{
+	public string Url { get; set; }
+}
