@@ -118,7 +118,7 @@ namespace Obsalin
                 Session.Config.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Config.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -168,7 +168,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = L.IsSaveOnlyHasPhone;
 
             LblInterval.Text = L.Interval;
-            LblIntervalList.Text = L.GetDetail;
+            LblIntervalList.Text = L.List;
             LblIntervalNextPage.Text = L.NextPage;
             LblIntervalDetail.Text = L.GetDetail;
 

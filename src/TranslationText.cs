@@ -12,6 +12,7 @@ public class TranslationText : BaseConfig<TranslationText>
 	public string IsSaveOnlyHasPhone { get; set; } = "Save only leads with a phone number";
 	public string Interval { get; set; } = "Interval";
 	public string GetDetail { get; set; } = "Get detail";
+	public string List { get; set; } = "List";
 	public string NextPage { get; set; } = "Next page";
 	public string Seconds { get; set; } = "seconds";
 	public string FilterBlockedUrls { get; set; } = "Blocked URLs (separated by ||)";
