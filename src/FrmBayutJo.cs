@@ -133,8 +133,8 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Config.FilterUrls))
             {
-                var xxx = Session.Config.FilterUrls.Split(new[] { "||" }, StringSplitOptions.None);
-                Browser.InitFilterUrl(xxx, CoreWebView2WebResourceContext.All);
+                var urls = Session.Config.FilterUrls.Split(new[] { "||" }, StringSplitOptions.None);
+                Browser.InitFilterUrl(urls, CoreWebView2WebResourceContext.All);
             }
         }
 

@@ -53,7 +53,7 @@ namespace Obsalin
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
             ClientSize = new Size(460, 480);
             Controls.Add(Tab1);
-            Load += FrmInstagramSetting_Load;
+            Load += FrmBayutJoSetting_Load;
         }
     }
 }
